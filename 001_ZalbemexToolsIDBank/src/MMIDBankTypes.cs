@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using System.Collections;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Zalbemex.Tools.IDBank
@@ -353,6 +354,202 @@ namespace Zalbemex.Tools.IDBank
 			{
 				base[index] = value;
 			}
+		}
+		#endregion
+	}
+	/// <summary>
+	/// ID 情報
+	/// </summary>
+	public class IDData
+	{
+		#region メンバ変数
+		private string title = "";
+		private string iconFile = "";
+		private string[] fieldName = { "", "", "", "" };
+		private string[] fieldValue = { "", "", "", "" };
+		private bool[] fieldMask = new bool[4];
+		private HyphenOption[] fieldHyphen = new HyphenOption[4];
+		private CategoryList categories = new CategoryList();
+		private string pasteAction = "";
+		private string memo = "";
+		#endregion
+
+		#region プロパティ
+		public string Title { get { return title; } set { title = value; } }
+		public string IconFile { get { return iconFile; } set { iconFile = value; } }
+		public string FieldName1 { get { return fieldName[0]; } set { fieldName[0] = value; } }
+		public string FieldName2 { get { return fieldName[1]; } set { fieldName[1] = value; } }
+		public string FieldName3 { get { return fieldName[2]; } set { fieldName[2] = value; } }
+		public string FieldName4 { get { return fieldName[3]; } set { fieldName[3] = value; } }
+		public string FieldValue1 { get { return fieldValue[0]; } set { fieldValue[0] = value; } }
+		public string FieldValue2 { get { return fieldValue[1]; } set { fieldValue[1] = value; } }
+		public string FieldValue3 { get { return fieldValue[2]; } set { fieldValue[2] = value; } }
+		public string FieldValue4 { get { return fieldValue[3]; } set { fieldValue[3] = value; } }
+		public bool FieldMask1 { get { return fieldMask[0]; } set { fieldMask[0] = value; } }
+		public bool FieldMask2 { get { return fieldMask[1]; } set { fieldMask[1] = value; } }
+		public bool FieldMask3 { get { return fieldMask[2]; } set { fieldMask[2] = value; } }
+		public bool FieldMask4 { get { return fieldMask[3]; } set { fieldMask[3] = value; } }
+		public HyphenOption FieldHyphen1 { get { return fieldHyphen[0]; } set { fieldHyphen[0] = value; } }
+		public HyphenOption FieldHyphen2 { get { return fieldHyphen[1]; } set { fieldHyphen[1] = value; } }
+		public HyphenOption FieldHyphen3 { get { return fieldHyphen[2]; } set { fieldHyphen[2] = value; } }
+		public HyphenOption FieldHyphen4 { get { return fieldHyphen[3]; } set { fieldHyphen[3] = value; } }
+		public CategoryList Categories { get { return categories; } set { categories = value; } }
+		/// <summary>貼り付けのソース ({field1}{TAB}{field2} など)</summary>
+		public string PasteAction { get { return pasteAction; } set { pasteAction = value; } }
+		public string Memo { get { return memo; } set { memo = value; } }
+		#endregion
+
+		#region コンストラクタ
+		/// <summary>
+		/// IDData
+		/// </summary>
+		public IDData()
+		{
+		}
+		/// <summary>
+		/// id 要素を読み込み、読み込み位置をその終了タグに残す
+		/// </summary>
+		public IDData(XmlTextReader xml)
+		{
+			int field = 0;
+			while (xml.Read())
+			{
+				if (xml.NodeType == XmlNodeType.EndElement && xml.Name.Equals("id"))
+				{
+					break;
+				}
+				if (xml.NodeType != XmlNodeType.Element)
+				{
+					continue;
+				}
+				switch (xml.Name)
+				{
+					case "title":
+						this.title = xml.ReadString();
+						break;
+					case "icon":
+						this.iconFile = xml.ReadString();
+						break;
+					case "field":
+						this.fieldName[field] = xml.GetAttribute("name");
+						this.fieldMask[field] = bool.Parse(xml.GetAttribute("mask"));
+						this.fieldHyphen[field] = (HyphenOption)Enum.Parse(typeof(HyphenOption), xml.GetAttribute("hyphen"));
+						this.fieldValue[field] = xml.ReadString();
+						field++;
+						break;
+					case "category":
+						this.categories.Add(xml.ReadString());
+						break;
+					case "paste":
+						this.pasteAction = xml.ReadString();
+						break;
+					case "memo":
+						this.memo = xml.ReadString();
+						break;
+				}
+			}
+		}
+		#endregion
+
+		#region メソッド
+		/// <summary>
+		/// id 要素として書き出す
+		/// </summary>
+		public void ToXml(XmlTextWriter xml)
+		{
+			xml.WriteStartElement("id");
+			xml.WriteElementString("title", this.title);
+			xml.WriteElementString("icon", this.iconFile);
+			for (int index = 0; index < 4; index++)
+			{
+				xml.WriteStartElement("field");
+				xml.WriteAttributeString("name", this.fieldName[index]);
+				xml.WriteAttributeString("mask", this.fieldMask[index].ToString());
+				xml.WriteAttributeString("hyphen", this.fieldHyphen[index].ToString());
+				xml.WriteString(this.fieldValue[index]);
+				xml.WriteEndElement();
+			}
+			foreach (string category in this.categories)
+			{
+				xml.WriteElementString("category", category);
+			}
+			xml.WriteElementString("paste", this.pasteAction);
+			xml.WriteElementString("memo", this.memo);
+			xml.WriteEndElement();
+		}
+		#endregion
+	}
+	/// <summary>
+	/// ID 情報の貼り付け
+	/// </summary>
+	public class PasteAction
+	{
+		#region メンバ変数
+		private string source;
+		private string[] feild = new string[4];
+		#endregion
+
+		#region プロパティ
+		/// <summary>項目 1 の名前</summary>
+		public string Feild1 { get { return feild[0]; } set { feild[0] = value; } }
+		/// <summary>項目 2 の名前</summary>
+		public string Feild2 { get { return feild[1]; } set { feild[1] = value; } }
+		/// <summary>項目 3 の名前</summary>
+		public string Feild3 { get { return feild[2]; } set { feild[2] = value; } }
+		/// <summary>項目 4 の名前</summary>
+		public string Feild4 { get { return feild[3]; } set { feild[3] = value; } }
+		#endregion
+
+		#region コンストラクタ
+		/// <summary>
+		/// PasteAction
+		/// </summary>
+		public PasteAction(string source, string feild1, string feild2, string feild3, string feild4)
+		{
+			this.source = source;
+			this.feild = new string[] { feild1, feild2, feild3, feild4 };
+		}
+		#endregion
+
+		#region メソッド
+		/// <summary>
+		/// ソース ({field1}{TAB}{field2} など) を返す
+		/// </summary>
+		public string ToSource()
+		{
+			return this.source;
+		}
+		/// <summary>
+		/// {fieldN} を項目 N の名前にして表示する
+		/// </summary>
+		public override string ToString()
+		{
+			return Regex.Replace(this.source, @"\{field([1-4])\}", delegate(Match match)
+			{
+				return "{" + this.feild[int.Parse(match.Groups[1].Value) - 1] + "}";
+			});
+		}
+		/// <summary>
+		/// SendKeys に送るキーを作る。{fieldN} を項目 N の値にし、ハイフンオプションを当てる
+		/// </summary>
+		public string ToSendKeys(IDData id, HyphenOption[] hyphens)
+		{
+			string[] values = { id.FieldValue1, id.FieldValue2, id.FieldValue3, id.FieldValue4 };
+			return Regex.Replace(this.source, @"\{field([1-4])\}", delegate(Match match)
+			{
+				int index = int.Parse(match.Groups[1].Value) - 1;
+				//SendKeys の特殊文字はそのまま打たれるように括る
+				string keys = Regex.Replace(values[index], @"[+^%~(){}\[\]]", "{$0}");
+				if (hyphens[index] == HyphenOption.SplitHyphen)
+				{
+					return keys.Replace("-", "{TAB}");
+				}
+				else if (hyphens[index] == HyphenOption.RemoveHyphen)
+				{
+					return keys.Replace("-", "");
+				}
+				return keys;
+			});
 		}
 		#endregion
 	}

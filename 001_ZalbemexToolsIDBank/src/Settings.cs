@@ -118,7 +118,10 @@ namespace Zalbemex.Tools.IDBank
 				readerSettings.XmlResolver = null;
 				using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(stream, readerSettings))
 				{
-					return (Settings) serializer.Deserialize(reader);
+					Settings settings = (Settings) serializer.Deserialize(reader);
+					// XmlSerializer はコンストラクタで入れた「すべて」の後ろに読み込んだ一覧を足すので、それを除く
+					settings.CurrentFilterList.RemoveAt(0);
+					return settings;
 				}
 			}
 			catch
