@@ -98,6 +98,19 @@ namespace Zalbemex.Tools.IDBank.Tests
 		}
 
 		[Fact]
+		public void PasteActionMakesTheKeysWithTheHyphenOptions()
+		{
+			IDData id = new IDData();
+			id.FieldValue1 = "12-34";
+			id.FieldValue2 = "a+b^c%d~(e)[f]{g}-";
+			PasteAction action = new PasteAction("{field1}{TAB}{field2}{ENTER}", "", "", "", "");
+			Assert.Equal("12-34{TAB}a{+}b{^}c{%}d{~}{(}e{)}{[}f{]}{{}g{}}-{ENTER}",
+				action.ToSendKeys(id, new[] { HyphenOption.NaturalHyphen, HyphenOption.NaturalHyphen, HyphenOption.NaturalHyphen, HyphenOption.NaturalHyphen }));
+			Assert.Equal("12{TAB}34{TAB}a{+}b{^}c{%}d{~}{(}e{)}{[}f{]}{{}g{}}{ENTER}",
+				action.ToSendKeys(id, new[] { HyphenOption.SplitHyphen, HyphenOption.RemoveHyphen, HyphenOption.NaturalHyphen, HyphenOption.NaturalHyphen }));
+		}
+
+		[Fact]
 		public void SortersCompareByColumnAndTurnOnTheSecondClick()
 		{
 			ListView view = new ListView();

@@ -96,6 +96,20 @@ namespace Zalbemex.Tools.IDBank
 
 			Cursor.Current = Cursors.WaitCursor;
 
+			LoadIcons(iconList, iconImageList);
+
+			activateHotKeyModifier.DataSource = Enum.GetValues( typeof(HotKeyModifiers) );
+			activateHotKey.DataSource = Enum.GetValues( typeof(HotKeys) );
+
+			pasteHotKeyModifier.DataSource = Enum.GetValues( typeof(HotKeyModifiers) );
+			pasteHotKey.DataSource = Enum.GetValues( typeof(HotKeys) );
+		}
+
+		/// <summary>
+		/// icons フォルダの画像をアイコンの一覧に読み込む
+		/// </summary>
+		internal static void LoadIcons(ComboBox iconList, ImageList iconImageList)
+		{
 			iconList.Items.Clear();
 			iconImageList.Images.Clear();
 
@@ -112,12 +126,6 @@ namespace Zalbemex.Tools.IDBank
 					iconList.Items.Add( Path.GetFileName(file.FullName) );
 				}
 			}
-
-			activateHotKeyModifier.DataSource = Enum.GetValues( typeof(HotKeyModifiers) );
-			activateHotKey.DataSource = Enum.GetValues( typeof(HotKeys) );
-
-			pasteHotKeyModifier.DataSource = Enum.GetValues( typeof(HotKeyModifiers) );
-			pasteHotKey.DataSource = Enum.GetValues( typeof(HotKeys) );
 		}
 
 		/// <summary>
@@ -132,6 +140,14 @@ namespace Zalbemex.Tools.IDBank
 		/// アイコンの描画
 		/// </summary>
 		private void iconList_DrawItem(object sender, DrawItemEventArgs e)
+		{
+			DrawIcon(iconList, iconImageList, e);
+		}
+
+		/// <summary>
+		/// アイコンの一覧の項目を描画する
+		/// </summary>
+		internal static void DrawIcon(ComboBox iconList, ImageList iconImageList, DrawItemEventArgs e)
 		{
 			e.DrawBackground();
 			if( (0 <= e.Index) && (e.Index < iconImageList.Images.Count))
@@ -252,6 +268,8 @@ namespace Zalbemex.Tools.IDBank
 				removeHyphenMenu.Checked = false;
 				selectHyphenMenu.Checked = true;
 			}
+			// Mono では Show(Control, Point) で SourceControl が設定されないため、Tag に覚えておく
+			hyphenMenuStrip.Tag = hyphenOptionCheckBox;
 			hyphenMenuStrip.Show( (Control)hyphenOptionCheckBox, new Point(hyphenOptionCheckBox.Width, 0));
 		}
 		/// <summary>
@@ -287,7 +305,7 @@ namespace Zalbemex.Tools.IDBank
 		/// </summary>
 		private void setHyphenOption( HyphenOption hyphenOption )
 		{
-			CheckBox hyphenOptionCheckBox = (CheckBox)hyphenMenuStrip.SourceControl;
+			CheckBox hyphenOptionCheckBox = (CheckBox)hyphenMenuStrip.Tag;
 			if( (HyphenOption)(hyphenOptionCheckBox.Tag) != hyphenOption )
 			{
 				hyphenOptionCheckBox.Tag = hyphenOption;
