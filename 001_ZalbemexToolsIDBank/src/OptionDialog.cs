@@ -122,7 +122,10 @@ namespace Zalbemex.Tools.IDBank
 			{
 				if( (file.Extension.ToLower().Equals(".gif")) || (file.Extension.ToLower().Equals(".png")) || (file.Extension.ToLower().Equals(".jpg")) || (file.Extension.ToLower().Equals(".jpeg")) )
 				{
-					iconImageList.Images.Add( Image.FromFile(file.FullName) );
+					using( Image image = Image.FromFile(file.FullName) )
+					{
+						iconImageList.Images.Add( new Bitmap(image) );
+					}
 					iconList.Items.Add( Path.GetFileName(file.FullName) );
 				}
 			}

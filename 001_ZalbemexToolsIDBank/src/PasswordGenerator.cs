@@ -89,6 +89,7 @@ namespace Zalbemex.Tools.IDBank
 				generatedText += baseChars.Substring(i, 1);
 				count += 1;
 			}
+			rnd.Dispose();
 
 			passwordOutput.Text = generatedText;
 		}

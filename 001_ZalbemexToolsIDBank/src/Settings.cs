@@ -142,9 +142,15 @@ namespace Zalbemex.Tools.IDBank
 		public static void ToXmlFile(Settings settings, string fullpath)
 		{
 			System.IO.Stream stream = System.IO.File.Create(fullpath);
-			XmlSerializer serializer = new XmlSerializer(typeof(Settings));
-			serializer.Serialize(stream, settings);
-			stream.Close();
+			try
+			{
+				XmlSerializer serializer = new XmlSerializer(typeof(Settings));
+				serializer.Serialize(stream, settings);
+			}
+			finally
+			{
+				stream.Close();
+			}
 		}
 
 	}
