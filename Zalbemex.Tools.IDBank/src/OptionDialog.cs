@@ -273,7 +273,7 @@ namespace Zalbemex.Tools.IDBank
 			}
 			// Mono では Show(Control, Point) で SourceControl が設定されないため、Tag に覚えておく
 			hyphenMenuStrip.Tag = hyphenOptionCheckBox;
-			hyphenMenuStrip.Show( (Control)hyphenOptionCheckBox, new Point(hyphenOptionCheckBox.Width, 0));
+			hyphenMenuStrip.Show( hyphenOptionCheckBox, new Point(hyphenOptionCheckBox.Width, 0));
 		}
 		/// <summary>
 		/// 変換なしがクリックされた場合のイベント

@@ -90,16 +90,14 @@ namespace Zalbemex.Windows
 			//
 			// 解析する。
 			//
-			HotKeyModifiers Result;
 			try
 			{
-				Result = ( HotKeyModifiers )Enum.Parse( typeof( HotKeyModifiers ), HotKeyModifiersText );
+				return ( HotKeyModifiers )Enum.Parse( typeof( HotKeyModifiers ), HotKeyModifiersText );
 			}
 			catch
 			{
-				Result = HotKeyModifiers.None;
+				return HotKeyModifiers.None;
 			}
-			return Result;
 		}
 
 		/// <summary>
